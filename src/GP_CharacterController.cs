@@ -1,5 +1,4 @@
 using UnityEngine;
-// The runner's state that the score and the timer read; its movement is not part of these scripts.
 [System.Serializable]
 public class GP_CharacterController : MonoBehaviour {
 	public float runSpeed;

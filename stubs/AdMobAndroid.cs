@@ -1,4 +1,4 @@
-// Stand-in for the AdMob Android plug-in, an ad service: it serves no ads and only keeps the banner asked for.
+// Stand-in for the AdMob Android plug-in: it serves no ads, it keeps the banner asked for.
 using UnityEngine;
 
 public enum AdMobAndroidAd { Banner11 }
@@ -8,7 +8,6 @@ public static class AdMobAndroid {
 	public static AdMobAndroidAd? banner;
 	public static float x, y;
 	public static void init (string publisherId) { AdMobAndroid.publisherId = publisherId; }
-	// Android's density: 1 at 160 dpi.
 	public static float getScreenDensity () { return Screen.dpi / 160; }
 	public static void createBanner (AdMobAndroidAd type, float x, float y) {
 		banner = type;

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine, which can't be had here: only the members the scripts call. It draws
-// nothing; a scene is the list GameObject.scene, and Application.LoadLevel empties it.
+// Stand-in for the Unity engine: the members the scripts call. A scene is the list GameObject.scene.
 using System;
 using System.Collections.Generic;
 

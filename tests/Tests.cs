@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 using Xunit;
 
-// One class, so that no two tests share the stand-ins' static state at once.
+// One class: the stand-ins' state is static.
 public class Tests {
 	static T Add<T> (GameObject o = null) where T : Component, new() { return (o ?? new GameObject()).AddComponent<T>(); }
 
