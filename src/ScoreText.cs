@@ -20,16 +20,15 @@ public class ScoreText : MonoBehaviour {
 		// which the check below replaces with 0.
 		var rateNow = other.runSpeed / other.runSpeed * scoreFreeze;
 		var time = Time.deltaTime / timeSpeedMult;
-		// Example: at 60 fps, deltaTime of about 0.0167 gives about 3.3 points per frame before
-		// rounding.
+		// Example: at 60 fps, deltaTime of about 0.0167 gives about 3.3 points per frame.
 		var scoreTime = time * 1000;
 		// timeTrigger stays 0 for the first two seconds after load, so no score builds up then.
 		if(Time.timeSinceLevelLoad > 2)
 			timeTrigger = 1;
 		if(other.runSpeed == 0)
 			rateNow = 0;
-		score += Mathf.Round(scoreTime * rateNow* timeTrigger);
-		scoreText.Text = "" + score;
+		score += scoreTime * rateNow* timeTrigger;
+		scoreText.Text = "" + Mathf.Round(score);
 		
 		if(scoreFreeze == 0)
 			scoreText.SetColor(Color.red);
@@ -40,7 +39,7 @@ public class ScoreText : MonoBehaviour {
 	public virtual void OnTriggerEnter (Collider other) {
 		if (other.tag == "Character")
 		{
-			PlayerPrefs.SetInt("Level1_restTimeScore", (int)score);
+			PlayerPrefs.SetInt("Level1_restTimeScore", (int)Mathf.Round(score));
 		}
 	}
 }
