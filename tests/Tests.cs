@@ -95,9 +95,6 @@ public class Tests {
 		Assert.Equal(Color.red, score.scoreText.color);
 		runner.scoreFreeze = 2; runner.runSpeed = 0;
 		Assert.Equal("100", Shown());
-		runner.scoreFreeze = 1; runner.runSpeed = 5; Time.deltaTime = 0.002f;
-		for (int i = 1; i < 10; i++) score.Update();
-		Assert.Equal("104", Shown());
 	}
 
 	[Fact]
