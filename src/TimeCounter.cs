@@ -21,15 +21,13 @@ public class TimeCounter : MonoBehaviour {
 	float i = 0;
 	 public GP_CharacterController other;
 	public virtual void Start () {
-		PerLevelState plsScript = null as PerLevelState;
-        plsScript = ((PerLevelState)(perLevelStateObject).GetComponent(typeof(PerLevelState)));
+		PerLevelState plsScript = (PerLevelState)perLevelStateObject.GetComponent(typeof(PerLevelState));
 
 		levelTimer = plsScript.levelTime;
 		other = (GP_CharacterController)character.GetComponent(typeof(GP_CharacterController));
 	}
 	
 	public virtual void Update () {
-		bool trueBool = true;
 		i = Time.deltaTime;
 		
 		bonusTime = other.bonusObjectCount;
@@ -37,7 +35,7 @@ public class TimeCounter : MonoBehaviour {
 		timeOnOff =other.timeOnOffTrigger;
 		// While the trigger is off, elapsed time is held at its last value, which pauses the
 		// clock.
-		if (timeOnOff == trueBool){
+		if (timeOnOff){
 			timeRate  += Time.deltaTime;
 			timeRateMinusOne = timeRate;
 		}
