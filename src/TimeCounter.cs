@@ -18,7 +18,7 @@ public class TimeCounter : MonoBehaviour {
 	float bonusTimeRate = 2F;
 	float bonusTimePenaltyRate = 2F;
 	bool timeOnOff = true;
-	float i = 0;
+	float deltaTime = 0;
 	 public GP_CharacterController other;
 	public virtual void Start () {
 		PerLevelState plsScript = (PerLevelState)perLevelStateObject.GetComponent(typeof(PerLevelState));
@@ -28,7 +28,7 @@ public class TimeCounter : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		i = Time.deltaTime;
+		deltaTime = Time.deltaTime;
 		
 		bonusTime = other.bonusObjectCount;
 		bonusTimePenalty = other.redLineCount;
