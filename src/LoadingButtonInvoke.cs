@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 [System.Serializable]public class LoadingButtonInvoke : MonoBehaviour {
 
-	public virtual System.Collections.IEnumerator  Start (){
+	public virtual IEnumerator  Start (){
 		// Holds the splash screen for one second before the main menu loads.
 		yield return new WaitForSeconds(1);
 		Application.LoadLevel("MainMenu");
